@@ -1,0 +1,141 @@
+using System;
+using System.Diagnostics;
+using System.Text;
+using System.Windows.Forms;
+using Seo;
+
+public sealed partial class RecordEditorForm : Form
+{
+	public string Action;
+	public int RecordId;
+
+public RecordEditorForm()
+{
+this.InitializeComponent();
+}
+
+/// <summary>
+/// Only "Edit" prefills the boxes from the record id. Any other action leaves the name empty and
+/// the order "0", and saving adds a new record.
+/// </summary>
+public RecordEditorForm(string Type, int id)
+{
+Action = Type;
+		RecordId = id;
+		this.InitializeComponent();
+		if (Action == "Edit")
+		{
+			EntryRecord ford = new EntryRecord();
+			ford.avl(id);
+			nameTextBox.Text = ford.avl();
+			orderTextBox.Text = ford.azx().ToString();
+		}
+}
+
+private void BackButton_Click(object sender, EventArgs e)
+{
+base.Close();
+}
+
+private void SaveButton_Click(object sender, EventArgs e)
+{
+try
+		{
+			string strURL;
+			string strContent;
+			// A failed usage report only shows a message; the save below still runs.
+			try
+			{
+				strURL = AppData.vz + "/jy/js.asp";
+				strContent = "sData1=" + AppData.wb.bag() + "&sData2=" + AppData.wb.bak() + "&sData5=" + AppData.wz("软件管理员") + "&sData6=" + AppData.wz(StringLookup.aqz(1729949742) + nameTextBox.Text.Trim());
+				AppData.wy(strURL, strContent);
+			}
+			catch
+			{
+				MessageBox.Show("网络连接错误，请检查您的网络连接");
+			}
+			// This check uses the untrimmed text, so a name of only spaces passes.
+			if (nameTextBox.Text == string.Empty)
+			{
+				MessageBox.Show("客服名称不能为空，请输入后保存");
+			}
+			else
+			{
+				if (Action != "Edit")
+				{
+					EntryRecord ofourth = new EntryRecord();
+					ofourth.avl(nameTextBox.Text);
+					ofourth.avm(string.Empty);
+					ofourth.avl(new int?(0));
+					ofourth.avk(new int?(0));
+					ofourth.avk("软件管理员");
+					// Empty or non-numeric order text throws here and in the edit branch. The
+					// outer catch shows its message and the dialog stays open.
+					ofourth.avm(new int?(Convert.ToInt32(orderTextBox.Text)));
+					ofourth.avk(new DateTime?(DateTime.Now));
+					ofourth.azt();
+				}
+				else
+				{
+					EntryRecord oforth2 = new EntryRecord();
+					oforth2.avl(RecordId);
+					oforth2.avl(nameTextBox.Text);
+					oforth2.avm(string.Empty);
+					oforth2.avm(new int?(Convert.ToInt32(orderTextBox.Text)));
+					oforth2.azu();
+				}
+				// Owner must implement IRefreshable. Otherwise this throws after the record is
+				// already saved, and the dialog stays open.
+				IRefreshable f2 = (IRefreshable)this.Owner;
+				f2.re();
+				base.Close();
+			}
+		}
+		catch
+		{
+			MessageBox.Show("请不要直接关闭软件，先执行(返回上级页面)");
+		}
+}
+
+public static string SendRequest(string url, string data)
+{
+Encryptor encryptor = new Encryptor();
+		EncryptionOptions options = new EncryptionOptions();
+		options.et(url);
+		options.ex(StringLookup.aqz(1730071635));
+		options.ew(StringLookup.aqz(1730071508));
+		options.ey(data);
+		options.eu(StringLookup.aqz(1730071489));
+		options.ev(StringLookup.aqz(1730072288));
+		EncryptionResult result = encryptor.cr(options);
+		return result.dg();
+}
+
+public static string ToHexString(string str)
+{
+StringBuilder sb = new StringBuilder();
+		
+		byte[] b = Encoding.UTF8.GetBytes(str);
+		for (int i = 0; i < b.Length; i++)
+		{
+			// Bytes are not zero-padded: byte 5 becomes "0x5", while "A" becomes "0x41".
+			sb.Append("0x" + Convert.ToString(b[i], 16));
+		}
+		return sb.ToString();
+}
+
+private void QqLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+{
+Process.Start("http://hi.baidu.com/sholicom");
+}
+
+private void BaiduHiLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+{
+Process.Start("http://hi.baidu.com/");
+}
+
+private void MsnLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+{
+Process.Start("http://cdn.users.51.la/YOUR_SITE_ID/js/realtime.js");
+}
+}
