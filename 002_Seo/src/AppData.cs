@@ -1,0 +1,49 @@
+using System;
+using System.Configuration;
+
+namespace Seo
+{
+    /// <summary>
+    /// What the usage report needs: the report server's address, who reports, and the request.
+    /// </summary>
+    public static class AppData
+    {
+        /// <summary>The report server's base address (App.config's ReportServer).</summary>
+        public static string vz = ConfigurationManager.AppSettings["ReportServer"];
+
+        public static readonly Reporter wb = new Reporter();
+
+        /// <summary>The text encoded for form data (UTF-8 URL encoding).</summary>
+        public static string wz(string text)
+        {
+            return Uri.EscapeDataString(text);
+        }
+
+        /// <summary>POSTs the form content to url and returns the reply's text.</summary>
+        public static string wy(string url, string content)
+        {
+            EncryptionOptions options = new EncryptionOptions();
+            options.et(url);
+            options.ex("POST");
+            options.ew("application/x-www-form-urlencoded");
+            options.ey(content);
+            return new Encryptor().cr(options).dg();
+        }
+    }
+
+    /// <summary>
+    /// Who reports: bag() the computer's name, bak() the user's name.
+    /// </summary>
+    public class Reporter
+    {
+        public string bag()
+        {
+            return Environment.MachineName;
+        }
+
+        public string bak()
+        {
+            return Environment.UserName;
+        }
+    }
+}
