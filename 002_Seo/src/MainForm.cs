@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 
@@ -44,7 +45,7 @@ namespace Seo
             entryGrid.DataSource = view;
         }
 
-        private void AddButton_Click(object sender, System.EventArgs e)
+        private void AddButton_Click(object sender, EventArgs e)
         {
             using (RecordEditorForm dialog = new RecordEditorForm("Add", 0))
             {
@@ -52,7 +53,7 @@ namespace Seo
             }
         }
 
-        private void EditButton_Click(object sender, System.EventArgs e)
+        private void EditButton_Click(object sender, EventArgs e)
         {
             if (entryGrid.CurrentRow == null)
             {
