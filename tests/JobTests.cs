@@ -171,11 +171,11 @@ public class JobTests : IDisposable
     {
         RecordEditorForm dialog = Open("Add", 0);
         Assert.Equal("客服名称不能为空，请输入后保存", Save(dialog, "", "1"));
-        Assert.Equal("请不要直接关闭软件，先执行(返回上级页面)", Save(dialog, "甲", "一"));
+        Assert.Equal("保存失败：" + Assert.Throws<FormatException>(() => Convert.ToInt32("一")).Message, Save(dialog, "甲", "一"));
         Assert.True(dialog.Visible);
         Assert.Empty(Stored());
         Save(Open("Add", 0), "甲", "1");
-        Assert.Equal("请不要直接关闭软件，先执行(返回上级页面)", Save(Open("Edit", 1), "乙", ""));
+        Assert.Equal("保存失败：" + Assert.Throws<FormatException>(() => Convert.ToInt32("")).Message, Save(Open("Edit", 1), "乙", ""));
         Assert.Equal("甲", Stored().Single()["Name"]);
     }
 

@@ -70,7 +70,7 @@ try
 					ofourth.avk(new int?(0));
 					ofourth.avk("软件管理员");
 					// Empty or non-numeric order text throws here and in the edit branch. The
-					// outer catch shows its message and the dialog stays open.
+					// outer catch shows the error and the dialog stays open.
 					ofourth.avm(new int?(Convert.ToInt32(orderTextBox.Text)));
 					ofourth.avk(new DateTime?(DateTime.Now));
 					ofourth.azt();
@@ -91,9 +91,9 @@ try
 				base.Close();
 			}
 		}
-		catch
+		catch (Exception ex)
 		{
-			MessageBox.Show("请不要直接关闭软件，先执行(返回上级页面)");
+			MessageBox.Show("保存失败：" + ex.Message);
 		}
 }
 
