@@ -101,14 +101,13 @@ public static string SendRequest(string url, string data)
 {
 Encryptor encryptor = new Encryptor();
 		EncryptionOptions options = new EncryptionOptions();
-		options.et(url);
-		options.ex(StringLookup.aqz(1730071635));
-		options.ew(StringLookup.aqz(1730071508));
-		options.ey(data);
-		options.eu(StringLookup.aqz(1730071489));
-		options.ev(StringLookup.aqz(1730072288));
-		EncryptionResult result = encryptor.cr(options);
-		return result.dg();
+		options.SetUrl(url);
+		options.SetMethod(StringLookup.aqz(1730071635));
+		options.SetContentType(StringLookup.aqz(1730071508));
+		options.SetBody(data);
+		options.SetAccept(StringLookup.aqz(1730071489));
+		options.SetUserAgent(StringLookup.aqz(1730072288));
+		return encryptor.Send(options).GetBody();
 }
 
 public static string ToHexString(string str)

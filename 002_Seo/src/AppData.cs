@@ -23,11 +23,11 @@ namespace Seo
         public static string wy(string url, string content)
         {
             EncryptionOptions options = new EncryptionOptions();
-            options.et(url);
-            options.ex("POST");
-            options.ew("application/x-www-form-urlencoded");
-            options.ey(content);
-            return new Encryptor().cr(options).dg();
+            options.SetUrl(url);
+            options.SetMethod("POST");
+            options.SetContentType("application/x-www-form-urlencoded");
+            options.SetBody(content);
+            return new Encryptor().Send(options).GetBody();
         }
     }
 

@@ -5,12 +5,12 @@ using System.Text;
 namespace Seo
 {
     /// <summary>
-    /// The program's one request path. Despite its name it encrypts nothing: cr sends the request
+    /// The program's one request path. Despite its name it encrypts nothing: Send sends the request
     /// that the options hold, in UTF-8, and returns the reply.
     /// </summary>
     public class Encryptor
     {
-        public EncryptionResult cr(EncryptionOptions options)
+        public EncryptionResult Send(EncryptionOptions options)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(options.Url);
             request.Method = options.Method;
@@ -35,28 +35,27 @@ namespace Seo
     }
 
     /// <summary>
-    /// One request: et the address, ex the method, ew the content type, eu Accept, ev User-Agent,
-    /// ey the body.
+    /// One request: its address, method, content type, Accept, User-Agent and body.
     /// </summary>
     public class EncryptionOptions
     {
         internal string Url, Method, ContentType, Accept, UserAgent, Body;
 
-        public void et(string url) { Url = url; }
+        public void SetUrl(string url) { Url = url; }
 
-        public void ex(string method) { Method = method; }
+        public void SetMethod(string method) { Method = method; }
 
-        public void ew(string contentType) { ContentType = contentType; }
+        public void SetContentType(string contentType) { ContentType = contentType; }
 
-        public void eu(string accept) { Accept = accept; }
+        public void SetAccept(string accept) { Accept = accept; }
 
-        public void ev(string userAgent) { UserAgent = userAgent; }
+        public void SetUserAgent(string userAgent) { UserAgent = userAgent; }
 
-        public void ey(string body) { Body = body; }
+        public void SetBody(string body) { Body = body; }
     }
 
     /// <summary>
-    /// A reply: dg() is its body.
+    /// A reply and its body.
     /// </summary>
     public class EncryptionResult
     {
@@ -67,7 +66,7 @@ namespace Seo
             this.body = body;
         }
 
-        public string dg()
+        public string GetBody()
         {
             return body;
         }
