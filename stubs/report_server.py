@@ -1,10 +1,10 @@
 #!/usr/bin/env python3
 """Stand-in for the maker's usage report server, which can't be had here.
 
-RecordEditorForm posts a report to AppData.vz + "/jy/js.asp" before each save. This server
-listens on 127.0.0.1 at the port of the ReportServer address in App.config, prints each report's
-decoded form fields on one line and appends that line to reports.log, and answers 200. Anything
-else gets 404. Ctrl+C stops it.
+RecordEditorForm posts a report to AppData.ReportServer + "/jy/js.asp" before each save. This
+server listens on 127.0.0.1 at the port of the ReportServer address in App.config, prints each
+report's decoded form fields on one line and appends that line to reports.log, and answers 200.
+Anything else gets 404. Ctrl+C stops it.
 """
 import os
 import urllib.parse

@@ -24,8 +24,8 @@ public class JobTests : IDisposable
     public JobTests()
     {
         EntryRecord.DataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        AppData.vz = "http://127.0.0.1:" + FreePort();
-        listener.Prefixes.Add(AppData.vz + "/");
+        AppData.ReportServer = "http://127.0.0.1:" + FreePort();
+        listener.Prefixes.Add(AppData.ReportServer + "/");
         listener.Start();
         new Thread(Serve) { IsBackground = true }.Start();
         main = new MainForm();
@@ -193,7 +193,7 @@ public class JobTests : IDisposable
     [Fact]
     public void WhenNothingAnswersTheReportTheMessageShowsAndTheSaveStillHappens()
     {
-        AppData.vz = "http://127.0.0.1:" + FreePort();
+        AppData.ReportServer = "http://127.0.0.1:" + FreePort();
         Assert.Equal("网络连接错误，请检查您的网络连接", Save(Open("Add", 0), "甲", "1"));
         Assert.Equal("甲", Stored().Single()["Name"]);
         Assert.Equal(new[] { "1:甲:1" }, Listed(main));
@@ -202,7 +202,7 @@ public class JobTests : IDisposable
     [Fact]
     public void SendRequestReturnsWhatTheServerAnswers()
     {
-        Assert.Equal("reply:a=1&b=%E4%B8%AD", RecordEditorForm.SendRequest(AppData.vz + "/send", "a=1&b=%E4%B8%AD"));
+        Assert.Equal("reply:a=1&b=%E4%B8%AD", RecordEditorForm.SendRequest(AppData.ReportServer + "/send", "a=1&b=%E4%B8%AD"));
     }
 
     [Fact]

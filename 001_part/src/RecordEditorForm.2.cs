@@ -46,9 +46,9 @@ try
 			// A failed usage report only shows a message; the save below still runs.
 			try
 			{
-				strURL = AppData.vz + "/jy/js.asp";
-				strContent = "sData1=" + AppData.wb.bag() + "&sData2=" + AppData.wb.bak() + "&sData5=" + AppData.wz("软件管理员") + "&sData6=" + AppData.wz(StringLookup.aqz(1729949742) + nameTextBox.Text.Trim());
-				AppData.wy(strURL, strContent);
+				strURL = AppData.ReportServer + "/jy/js.asp";
+				strContent = "sData1=" + AppData.Reporter.MachineName() + "&sData2=" + AppData.Reporter.UserName() + "&sData5=" + AppData.UrlEncode("软件管理员") + "&sData6=" + AppData.UrlEncode(StringLookup.aqz(1729949742) + nameTextBox.Text.Trim());
+				AppData.Post(strURL, strContent);
 			}
 			catch
 			{

@@ -9,18 +9,18 @@ namespace Seo
     public static class AppData
     {
         /// <summary>The report server's base address (App.config's ReportServer).</summary>
-        public static string vz = ConfigurationManager.AppSettings["ReportServer"];
+        public static string ReportServer = ConfigurationManager.AppSettings["ReportServer"];
 
-        public static readonly Reporter wb = new Reporter();
+        public static readonly Reporter Reporter = new Reporter();
 
         /// <summary>The text encoded for form data (UTF-8 URL encoding).</summary>
-        public static string wz(string text)
+        public static string UrlEncode(string text)
         {
             return Uri.EscapeDataString(text);
         }
 
         /// <summary>POSTs the form content to url and returns the reply's text.</summary>
-        public static string wy(string url, string content)
+        public static string Post(string url, string content)
         {
             EncryptionOptions options = new EncryptionOptions();
             options.SetUrl(url);
@@ -32,16 +32,16 @@ namespace Seo
     }
 
     /// <summary>
-    /// Who reports: bag() the computer's name, bak() the user's name.
+    /// Who reports: the computer's name and the user's name.
     /// </summary>
     public class Reporter
     {
-        public string bag()
+        public string MachineName()
         {
             return Environment.MachineName;
         }
 
-        public string bak()
+        public string UserName()
         {
             return Environment.UserName;
         }
