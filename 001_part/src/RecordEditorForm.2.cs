@@ -25,10 +25,10 @@ Action = Type;
 		this.InitializeComponent();
 		if (Action == "Edit")
 		{
-			EntryRecord ford = new EntryRecord();
-			ford.avl(id);
-			nameTextBox.Text = ford.avl();
-			orderTextBox.Text = ford.azx().ToString();
+			EntryRecord record = new EntryRecord();
+			record.Select(id);
+			nameTextBox.Text = record.GetName();
+			orderTextBox.Text = record.GetOrderNo().ToString();
 		}
 }
 
@@ -63,26 +63,26 @@ try
 			{
 				if (Action != "Edit")
 				{
-					EntryRecord ofourth = new EntryRecord();
-					ofourth.avl(nameTextBox.Text);
-					ofourth.avm(string.Empty);
-					ofourth.avl(new int?(0));
-					ofourth.avk(new int?(0));
-					ofourth.avk("软件管理员");
+					EntryRecord record = new EntryRecord();
+					record.SetName(nameTextBox.Text);
+					record.SetCode(string.Empty);
+					record.SetNumber1(0);
+					record.SetNumber2(0);
+					record.SetAddedBy("软件管理员");
 					// Empty or non-numeric order text throws here and in the edit branch. The
 					// outer catch shows the error and the dialog stays open.
-					ofourth.avm(new int?(Convert.ToInt32(orderTextBox.Text)));
-					ofourth.avk(new DateTime?(DateTime.Now));
-					ofourth.azt();
+					record.SetOrderNo(Convert.ToInt32(orderTextBox.Text));
+					record.SetAddedTime(DateTime.Now);
+					record.Add();
 				}
 				else
 				{
-					EntryRecord oforth2 = new EntryRecord();
-					oforth2.avl(RecordId);
-					oforth2.avl(nameTextBox.Text);
-					oforth2.avm(string.Empty);
-					oforth2.avm(new int?(Convert.ToInt32(orderTextBox.Text)));
-					oforth2.azu();
+					EntryRecord record = new EntryRecord();
+					record.Select(RecordId);
+					record.SetName(nameTextBox.Text);
+					record.SetCode(string.Empty);
+					record.SetOrderNo(Convert.ToInt32(orderTextBox.Text));
+					record.Update();
 				}
 				// Owner must implement IRefreshable. Otherwise this throws after the record is
 				// already saved, and the dialog stays open.

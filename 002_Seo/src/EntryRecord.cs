@@ -48,28 +48,28 @@ namespace Seo
         }
 
         /// <summary>Selects the entry with this id.</summary>
-        public void avl(int id) { row = table.Rows.Find(id); }
+        public void Select(int id) { row = table.Rows.Find(id); }
 
-        public void avl(string name) { row["Name"] = name; }
+        public void SetName(string name) { row["Name"] = name; }
 
-        public void avm(string code) { row["Code"] = code; }
+        public void SetCode(string code) { row["Code"] = code; }
 
-        public void avl(int? number1) { row["Number1"] = number1; }
+        public void SetNumber1(int? number1) { row["Number1"] = number1; }
 
-        public void avk(int? number2) { row["Number2"] = number2; }
+        public void SetNumber2(int? number2) { row["Number2"] = number2; }
 
-        public void avk(string addedBy) { row["AddedBy"] = addedBy; }
+        public void SetAddedBy(string addedBy) { row["AddedBy"] = addedBy; }
 
-        public void avm(int? orderNo) { row["OrderNo"] = orderNo; }
+        public void SetOrderNo(int? orderNo) { row["OrderNo"] = orderNo; }
 
-        public void avk(DateTime? addedTime) { row["AddedTime"] = addedTime; }
+        public void SetAddedTime(DateTime? addedTime) { row["AddedTime"] = addedTime; }
 
-        public string avl() { return (string)row["Name"]; }
+        public string GetName() { return (string)row["Name"]; }
 
-        public int azx() { return (int)row["OrderNo"]; }
+        public int GetOrderNo() { return (int)row["OrderNo"]; }
 
         /// <summary>Adds the entry as a new one, with the next free id.</summary>
-        public void azt()
+        public void Add()
         {
             row["Id"] = table.Rows.Count == 0 ? 1 : (int)table.Compute("Max(Id)", "") + 1;
             table.Rows.Add(row);
@@ -77,7 +77,7 @@ namespace Seo
         }
 
         /// <summary>Writes the selected entry's fields back.</summary>
-        public void azu()
+        public void Update()
         {
             Save();
         }
