@@ -86,8 +86,7 @@ try
 				}
 				// Owner must implement IRefreshable. Otherwise this throws after the record is
 				// already saved, and the dialog stays open.
-				IRefreshable f2 = (IRefreshable)this.Owner;
-				f2.re();
+				((IRefreshable)this.Owner).ReloadEntries();
 				base.Close();
 			}
 		}

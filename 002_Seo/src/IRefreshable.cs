@@ -1,10 +1,10 @@
 namespace Seo
 {
     /// <summary>
-    /// A window that owns RecordEditorForm: re() reloads what it shows after a save.
+    /// A window that owns RecordEditorForm: ReloadEntries() reloads what it shows after a save.
     /// </summary>
     public interface IRefreshable
     {
-        void re();
+        void ReloadEntries();
     }
 }

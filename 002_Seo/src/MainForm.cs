@@ -34,11 +34,11 @@ namespace Seo
             ClientSize = new System.Drawing.Size(640, 323);
             StartPosition = FormStartPosition.CenterScreen;
             Text = "在线客服";
-            re();
+            ReloadEntries();
         }
 
         /// <summary>Reloads the list from the data file.</summary>
-        public void re()
+        public void ReloadEntries()
         {
             DataView view = EntryRecord.Load().DefaultView;
             view.Sort = "OrderNo";
