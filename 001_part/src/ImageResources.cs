@@ -22,8 +22,7 @@ internal sealed class ImageResources
     {
         if (object.ReferenceEquals(ImageResources.resourceMan, null))
         {
-            ResourceManager object_ = new ResourceManager(StringLookup.aqz(1729907872), typeof(ImageResources).Assembly);
-            ImageResources.resourceMan = object_;
+            ImageResources.resourceMan = new ResourceManager(StringLookup.aqz(1729907872), typeof(ImageResources).Assembly);
         }
         return ImageResources.resourceMan;
     }
@@ -43,8 +42,7 @@ internal sealed class ImageResources
     /// </summary>
     internal static Bitmap GetFirstBitmap()
     {
-        object object_ = ImageResources.GetResourceManager().GetObject(StringLookup.aqz(1730068496), ImageResources.resourceCulture);
-        return (Bitmap)object_;
+        return (Bitmap)ImageResources.GetResourceManager().GetObject(StringLookup.aqz(1730068496), ImageResources.resourceCulture);
     }
 
     /// <summary>
@@ -52,8 +50,7 @@ internal sealed class ImageResources
     /// </summary>
     internal static Bitmap GetSecondBitmap()
     {
-        object object_ = ImageResources.GetResourceManager().GetObject(StringLookup.aqz(1729907907), ImageResources.resourceCulture);
-        return (Bitmap)object_;
+        return (Bitmap)ImageResources.GetResourceManager().GetObject(StringLookup.aqz(1729907907), ImageResources.resourceCulture);
     }
 
     /// <summary>
@@ -61,7 +58,6 @@ internal sealed class ImageResources
     /// </summary>
     internal static Bitmap GetThirdBitmap()
     {
-        object object_ = ImageResources.GetResourceManager().GetObject(StringLookup.aqz(1729907926), ImageResources.resourceCulture);
-        return (Bitmap)object_;
+        return (Bitmap)ImageResources.GetResourceManager().GetObject(StringLookup.aqz(1729907926), ImageResources.resourceCulture);
     }
 }
