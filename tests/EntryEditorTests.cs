@@ -13,15 +13,15 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The jobs as the program joins them: the main window owns the real dialog, and the entries go
-// to a data file of the test's own. The report goes to a listener of the test's own.
-public class JobTests : IDisposable
+// The program as it joins its parts: the main window owns the real dialog, and the entries go to a
+// data file of the test's own. The report goes to a listener of the test's own.
+public class EntryEditorTests : IDisposable
 {
     private readonly List<string> requests = new List<string>();
     private readonly HttpListener listener = new HttpListener();
     private readonly MainForm main;
 
-    public JobTests()
+    public EntryEditorTests()
     {
         EntryRecord.DataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
         AppData.ReportServer = "http://127.0.0.1:" + FreePort();
